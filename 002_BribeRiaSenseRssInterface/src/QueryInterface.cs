@@ -1,0 +1,21 @@
+using System;
+using System.Windows.Forms;
+
+namespace BribeRia.SenseRss.Interface
+{
+    public class QueryInterface
+    {
+        private ISenseRss m_ISenseRss;
+
+        public BribeRia.SenseRss.Interface.ISenseRss GetInterface()
+        {
+            // Loads the add-in library by relative path, so the host's working directory or
+            // probing rules decide which file is found; a missing file throws.
+            System.Reflection.Assembly assembly = System.Reflection.Assembly.LoadFrom("BribeRia.SenseRss.dll");
+            Type type = assembly.GetType("BribeRia.SenseRss.RssManager");
+            // The cast yields null if the type lacks this interface.
+            m_ISenseRss = Activator.CreateInstance(type) as ISenseRss;
+            return m_ISenseRss;
+        }
+    }
+}
