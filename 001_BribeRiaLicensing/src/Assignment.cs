@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Text;
 
-namespace BribeRia.Licensing
+namespace BribeRia.Licensing.Assignment
 {
 
 	/// <summary>
@@ -40,6 +40,25 @@ namespace BribeRia.Licensing
 		private static extern int ASGetLowestSupportedVersion
 			( 
 			string sApplication,	// get assignment for this application
+			string sProductVersion	// passed by the application
+			);
+		[DllImport("BribeRia.Licasgn32.dll", EntryPoint="#6", CharSet=CharSet.Unicode)] 
+		private static extern int ASGetDaysToExpiry
+			( 
+			string sApplication,	// get the expiry for this application
+			string sProductVersion	// passed by the application
+			);
+		[DllImport("BribeRia.Licasgn32.dll", EntryPoint="#7", CharSet=CharSet.Unicode)] 
+		private static extern int ASGetRegistrationCode( 
+			string sApplication,	// get the registration code for this application
+			string sProductVersion,	// passed by the application
+			StringBuilder buf, // buffer to copy the code to, in Unicode, 
+			int nMaxCount);	// max chars to write to buffer
+		[DllImport("BribeRia.Licasgn32.dll", EntryPoint="#8", CharSet=CharSet.Unicode)] 
+		private static extern bool ASCheckLicense
+			( 
+			string szLicense,		// licence key string
+			string sApplication,	// check the key for this application
 			string sProductVersion	// passed by the application
 			);
 
@@ -92,6 +111,14 @@ namespace BribeRia.Licensing
 
 			// Any exception from the native call reports the assignment as failed.
 			return false;
+		}
+
+		/// <summary>
+		/// Assigns the licence through the same native entry as AssignToAssignee.
+		/// </summary>
+		public bool B2(string szLicense, string sApplication, string sProductVersion)
+		{
+			return AssignToAssignee(szLicense, sApplication, sProductVersion);
 		}
 
 		public string GetAssignmentType(string sApplication, string sProductVersion, ref bool bAssigned)
@@ -170,6 +197,57 @@ namespace BribeRia.Licensing
 			return -1;
 		}
 
+		/// <summary>
+		/// Returns the expiry as a day count from 1 January 2000; -1 means there is none.
+		/// </summary>
+		public int GetDaysToExpity(string sApplication, string sProductVersion)
+		{
+			try
+			{
+				return ASGetDaysToExpiry(sApplication, sProductVersion);
+			}
+			catch(Exception)
+			{
+			}
+
+			return -1;
+		}
+
+		/// <summary>
+		/// Returns the registration code, four hyphen-separated parts of five characters.
+		/// </summary>
+		public string GetRegistrationCode(string sApplication, string sProductVersion)
+		{
+			try
+			{
+				// 0 is success, as for ASGetAssigneeInfo.
+				StringBuilder buf = new StringBuilder(64);
+				if (ASGetRegistrationCode(sApplication, sProductVersion, buf, buf.Capacity) == 0)
+					return buf.ToString();
+			}
+			catch(Exception)
+			{
+			}
+
+			return String.Empty;
+		}
+
+		/// <summary>
+		/// Returns whether the library judges the licence key valid for the application.
+		/// </summary>
+		public bool CheckLicense(string szLicense, string sApplication, string sProductVersion)
+		{
+			try
+			{
+				return ASCheckLicense(szLicense, sApplication, sProductVersion);
+			}
+			catch(Exception)
+			{
+			}
+
+			return false;
+		}
+
 	} // class Assignment
 
-} // namespace BribeRia.Licensing
+} // namespace BribeRia.Licensing.Assignment

@@ -17,9 +17,9 @@ namespace BribeRia.Licensing
 		string m_sApplication = string.Empty;
 		string m_sProductVersion = string.Empty;
 		private BribeRia.Licensing.LicenseTermsControl licenseTermsControl;
-		private BribeRia.Licensing.ProductKeyControl productKeyControl;
+		protected BribeRia.Licensing.ProductKeyControl productKeyControl;
 		private BribeRia.Licensing.LicenseDetailsControl licenseDetailsControl;
-		private BribeRia.Licensing.RegistrationCodeControl registrationCodeControl;
+		protected BribeRia.Licensing.RegistrationCodeControl registrationCodeControl;
 		private System.Windows.Forms.Button btnClose;
 
 		/// <summary>

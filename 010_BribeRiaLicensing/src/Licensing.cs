@@ -108,7 +108,7 @@ namespace BribeRia.Licensing
             }
 		}
 
-        private Assignment assignment = new Assignment();
+        private Assignment.Assignment assignment = new Assignment.Assignment();
 		
 		private string m_regCode = string.Empty;
 		private string m_licenseKey = string.Empty;
@@ -200,7 +200,7 @@ namespace BribeRia.Licensing
 		{
 			bool isPerpetual = false;
 
-			m_szLicenseType = assignment.GetLicenseType(sApplication, sProductVersion, ref isPerpetual);
+			m_szLicenseType = assignment.GetAssignmentType(sApplication, sProductVersion, ref isPerpetual);
 
 			// This returns early, so m_expiryDate keeps its construction-time value. SetExpiryDate
 			// shows no text for Invalid.
@@ -1019,11 +1019,11 @@ namespace BribeRia.Licensing
 			// path below makes Paste available again.
 			btnSubmit.Enabled = false;
 
-			if(assignment.AssignLicense(regCode, m_szApplication, m_szProductVersion) == true)
+			if(assignment.AssignToAssignee(regCode, m_szApplication, m_szProductVersion) == true)
 			{
 				bool isPerpetual		= false;
 
-				tbLicenseType.Text = assignment.GetLicenseType(m_szApplication, m_szProductVersion, ref isPerpetual);
+				tbLicenseType.Text = assignment.GetAssignmentType(m_szApplication, m_szProductVersion, ref isPerpetual);
 
 				// Only a perpetual licence refreshes the whole dialog. Otherwise just the type
 				// text changes.
