@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Xml.Serialization;
 
@@ -15,6 +17,12 @@ namespace BribeRia.Examples
                 return (Document)new XmlSerializer(typeof(Document)).Deserialize(stream);
         }
 
+        static void PrintBitmap(string what, Bitmap bitmap)
+        {
+            Console.WriteLine(what + ": " + bitmap.Width + "x" + bitmap.Height + ", pixel (0,0) " + bitmap.GetPixel(0, 0)
+                + ", pixel (1,1) " + bitmap.GetPixel(1, 1));
+        }
+
         [STAThread]
         static int Main(string[] args)
         {
@@ -26,8 +34,19 @@ namespace BribeRia.Examples
                         new XmlSerializer(typeof(Document)).Serialize(stream, document);
                     Console.WriteLine("wrote " + args[2]);
                     return 0;
+                case "resources":
+                    BribeRia.Resources.BitmapResourceRepository repository = new BribeRia.Resources.BitmapResourceRepository();
+                    foreach (string size in new[] { repository.SIZE16x16, repository.SIZE48x16 })
+                        foreach (bool transparent in new[] { false, true })
+                            PrintBitmap("Get " + size + (transparent ? " transparent" : ""), repository.Get(args[1], size, transparent));
+                    PrintBitmap("GetBitmap", repository.GetBitmap(Color.Red, 4, 4, PixelFormat.Format32bppArgb));
+                    PrintBitmap("GetBorderedBitmap", repository.GetBorderedBitmap(Color.Red, 4, 4, PixelFormat.Format32bppArgb, Color.Blue, 1));
+                    Console.WriteLine("GetCursor: " + repository.GetCursor(Path.ChangeExtension(args[1], ".cur")).Size);
+                    Console.WriteLine("Get of an empty name: " + (repository.Get("", repository.SIZE16x16, false) == null ? "null" : "a bitmap"));
+                    Console.WriteLine("Get of size 32x32: " + (repository.Get(args[1], "32x32", false) == null ? "null" : "a bitmap"));
+                    return 0;
             }
-            Console.WriteLine("usage: Example.exe document <in.xml> <out.xml>");
+            Console.WriteLine("usage: Example.exe document <in.xml> <out.xml> | resources <file>");
             return 1;
         }
     }
