@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -15,6 +16,16 @@ namespace BribeRia.Examples
         {
             using (Stream stream = File.OpenRead(path))
                 return (Document)new XmlSerializer(typeof(Document)).Deserialize(stream);
+        }
+
+        static void AddCitationSources(Entity[] entities, List<CitationSource> sources)
+        {
+            foreach (Entity entity in entities ?? new Entity[0])
+            {
+                if (entity is CitationSource)
+                    sources.Add((CitationSource)entity);
+                AddCitationSources(entity.Entities, sources);
+            }
         }
 
         static void PrintBitmap(string what, Bitmap bitmap)
@@ -34,6 +45,12 @@ namespace BribeRia.Examples
                         new XmlSerializer(typeof(Document)).Serialize(stream, document);
                     Console.WriteLine("wrote " + args[2]);
                     return 0;
+                case "bibliography":
+                    List<CitationSource> sources = new List<CitationSource>();
+                    AddCitationSources(ReadDocument(args[1]).Entities, sources);
+                    new BribeRia.OpenXml.BibliographyExporter().Create(args[2], sources.ToArray());
+                    Console.WriteLine("exported " + sources.Count + " citation sources to " + args[2]);
+                    return 0;
                 case "resources":
                     BribeRia.Resources.BitmapResourceRepository repository = new BribeRia.Resources.BitmapResourceRepository();
                     foreach (string size in new[] { repository.SIZE16x16, repository.SIZE48x16 })
@@ -46,7 +63,7 @@ namespace BribeRia.Examples
                     Console.WriteLine("Get of size 32x32: " + (repository.Get(args[1], "32x32", false) == null ? "null" : "a bitmap"));
                     return 0;
             }
-            Console.WriteLine("usage: Example.exe document <in.xml> <out.xml> | resources <file>");
+            Console.WriteLine("usage: Example.exe document <in.xml> <out.xml> | bibliography <document.xml> <sources.xml> | resources <file>");
             return 1;
         }
     }
