@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Windows.Forms;
 using System.Xml.Serialization;
 
 namespace BribeRia.Examples
@@ -28,6 +29,21 @@ namespace BribeRia.Examples
             }
         }
 
+        static Form HostForm()
+        {
+            Form host = new Form();
+            host.MainMenuStrip = new MenuStrip();
+            host.Controls.Add(host.MainMenuStrip);
+            return host;
+        }
+
+        static void PrintMenu(Form host)
+        {
+            foreach (ToolStripMenuItem menu in host.MainMenuStrip.Items)
+                foreach (ToolStripItem item in menu.DropDownItems)
+                    Console.WriteLine("menu " + menu.Text + " > " + item.Text);
+        }
+
         static void PrintBitmap(string what, Bitmap bitmap)
         {
             Console.WriteLine(what + ": " + bitmap.Width + "x" + bitmap.Height + ", pixel (0,0) " + bitmap.GetPixel(0, 0)
@@ -51,6 +67,68 @@ namespace BribeRia.Examples
                     new BribeRia.OpenXml.BibliographyExporter().Create(args[2], sources.ToArray());
                     Console.WriteLine("exported " + sources.Count + " citation sources to " + args[2]);
                     return 0;
+                case "rss":
+                    Form rssHost = HostForm();
+                    BribeRia.SenseRss.Interface.ISenseRss rss = new BribeRia.SenseRss.Interface.QueryInterface().GetInterface();
+                    Console.WriteLine("loaded " + rss.GetType().FullName);
+                    rss.Initialise(rssHost, new UserControl(), new UserControl());
+                    rss.AddMenuItem("Feeds", new ToolStripMenuItem("Refresh"));
+                    PrintMenu(rssHost);
+                    Console.WriteLine("Close: " + rss.Close());
+                    rss.Shutdown();
+                    return 0;
+                case "web":
+                    Form webHost = HostForm();
+                    ToolStripStatusLabel status = new ToolStripStatusLabel();
+                    BribeRia.SenseWeb.Interface.ISenseWeb web = new BribeRia.SenseWeb.Interface.QueryInterface().GetInterface();
+                    Console.WriteLine("loaded " + web.GetType().FullName);
+                    web.Initialise(webHost, new UserControl(), new UserControl(), new ToolStripProgressBar(), status);
+                    Console.WriteLine("status: " + status.Text);
+                    web.AddMenuItem("Pages", new ToolStripMenuItem("Publish"));
+                    PrintMenu(webHost);
+                    Console.WriteLine("Close: " + web.Close());
+                    web.Shutdown();
+                    return 0;
+                case "editor":
+                    BribeRia.Editor.Interfaces.IDocumentContextManager editor = new BribeRia.Editor.Interfaces.QueryInterface().GetInterface();
+                    Console.WriteLine("loaded " + editor.GetType().FullName);
+                    editor.InitialisingStage += (stage, failure, detail) => Console.WriteLine("InitialisingStage " + stage + " failure " + failure);
+                    editor.OnDocumentChanged += (open, name, mode, changed) => Console.WriteLine("OnDocumentChanged open " + open + " name " + name + " changed " + changed);
+                    editor.OnDocumentClosed += path => Console.WriteLine("OnDocumentClosed " + path);
+                    editor.OnExit += () => Console.WriteLine("OnExit");
+                    editor.Initialise(new string[0], HostForm(), new BribeRia.Editor.Settings.UserSettings());
+                    editor.OpenDocument(args[1], false);
+                    System.ComponentModel.CancelEventArgs closing = new System.ComponentModel.CancelEventArgs();
+                    editor.Closing(closing);
+                    Console.WriteLine("Closing cancelled: " + closing.Cancel);
+                    editor.Shutdown();
+                    return 0;
+                case "ftp":
+                    BribeRia.Ftp.Interface.IFtp ftp = new BribeRia.Ftp.Interface.QueryInterface().GetInterface();
+                    Console.WriteLine("loaded " + ftp.GetType().FullName);
+                    ftp.OnStatusMessage += (show, text) => Console.WriteLine("status: " + text);
+                    ftp.Load();
+                    BribeRia.Ftp.Interface.FtpSiteSettings site = new BribeRia.Ftp.Interface.FtpSiteSettings(args[1], args[2]);
+                    Console.WriteLine("new site HasChanged: " + site.HasChanged());
+                    ftp.Sites.RemoveAll(s => s.SiteName == args[1]);
+                    ftp.Sites.Add(site);
+                    ftp.Save();
+                    Console.WriteLine("after Save HasChanged: " + site.HasChanged());
+                    ftp.Load();
+                    site = ftp.SiteSelection(args[1], "Startup path", "The folder to publish to", "No such site");
+                    Console.WriteLine("selected " + site.SiteName + " at " + site.Host + ":" + site.Port + site.Path);
+                    site.Port = 2121;
+                    Console.WriteLine("after a change HasChanged: " + site.HasChanged());
+                    site.Reset();
+                    Console.WriteLine("after Reset HasChanged: " + site.HasChanged());
+                    return 0;
+                case "iis":
+                    BribeRia.IIS.Interface.QueryInterface iisQuery = new BribeRia.IIS.Interface.QueryInterface();
+                    BribeRia.IIS.Interface.IIIS7 iis = iisQuery.GetInterface();
+                    Console.WriteLine("loaded " + iis.GetType().FullName);
+                    Console.WriteLine("Initialise: " + iis.Initialise("Default Web Site", args[1], new System.Collections.Hashtable { { "/sense", "C:\\inetpub\\sense" } }));
+                    Console.WriteLine("GetIISVersion: " + iisQuery.GetIISVersion());
+                    return 0;
                 case "resources":
                     BribeRia.Resources.BitmapResourceRepository repository = new BribeRia.Resources.BitmapResourceRepository();
                     foreach (string size in new[] { repository.SIZE16x16, repository.SIZE48x16 })
@@ -63,7 +141,7 @@ namespace BribeRia.Examples
                     Console.WriteLine("Get of size 32x32: " + (repository.Get(args[1], "32x32", false) == null ? "null" : "a bitmap"));
                     return 0;
             }
-            Console.WriteLine("usage: Example.exe document <in.xml> <out.xml> | bibliography <document.xml> <sources.xml> | resources <file>");
+            Console.WriteLine("usage: Example.exe document <in.xml> <out.xml> | bibliography <document.xml> <sources.xml> | resources <file> | rss | web | editor <document> | ftp <site> <host> | iis <server>");
             return 1;
         }
     }

@@ -21,7 +21,7 @@ namespace BribeRia.Editor.Interfaces {
 			// The editor library is expected in the same folder as this assembly, so the folder is
 			// cut from this assembly's own path.
 			string m_Path = Assembly.GetExecutingAssembly().Location;
-			m_Path = m_Path.Substring(0, m_Path.LastIndexOf("\\"));
+			m_Path = m_Path.Substring(0, m_Path.LastIndexOf(Path.DirectorySeparatorChar));
 			m_Path = Path.Combine(m_Path, "BribeRia.Editor.dll");
 			// LoadFrom throws if the library is missing; a null type name below makes
 			// CreateInstance throw instead.
