@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
@@ -129,6 +131,26 @@ namespace BribeRia.Examples
                     Console.WriteLine("Initialise: " + iis.Initialise("Default Web Site", args[1], new System.Collections.Hashtable { { "/sense", "C:\\inetpub\\sense" } }));
                     Console.WriteLine("GetIISVersion: " + iisQuery.GetIISVersion());
                     return 0;
+                case "clipboard":
+                    DataObject data = new DataObject();
+                    data.SetData(args[1]);
+                    data.SetData(File.ReadAllText(args[2]));
+                    System.Windows.Forms.IDataObject forms = data;
+                    foreach (string format in forms.GetFormats())
+                        Console.WriteLine(format + ": present " + forms.GetDataPresent(format) + ", data " + forms.GetData(format));
+                    System.Runtime.InteropServices.ComTypes.IDataObject com = data;
+                    foreach (string format in new[] { DataFormats.UnicodeText, DataFormats.Rtf })
+                    {
+                        FORMATETC formatEtc = new FORMATETC { cfFormat = (short)DataFormats.GetFormat(format).Id, tymed = TYMED.TYMED_HGLOBAL };
+                        STGMEDIUM medium;
+                        com.GetData(ref formatEtc, out medium);
+                        Console.WriteLine("COM GetData " + format + ": " + (format == DataFormats.Rtf
+                            ? Marshal.PtrToStringAnsi(medium.unionmember) : Marshal.PtrToStringUni(medium.unionmember)));
+                        Console.WriteLine("QueryGetData " + format + ": " + com.QueryGetData(ref formatEtc));
+                    }
+                    FORMATETC notHeld = new FORMATETC { cfFormat = (short)DataFormats.GetFormat(DataFormats.Bitmap).Id, tymed = TYMED.TYMED_HGLOBAL };
+                    Console.WriteLine("QueryGetData " + DataFormats.Bitmap + ": 0x" + com.QueryGetData(ref notHeld).ToString("X8"));
+                    return 0;
                 case "resources":
                     BribeRia.Resources.BitmapResourceRepository repository = new BribeRia.Resources.BitmapResourceRepository();
                     foreach (string size in new[] { repository.SIZE16x16, repository.SIZE48x16 })
@@ -141,7 +163,7 @@ namespace BribeRia.Examples
                     Console.WriteLine("Get of size 32x32: " + (repository.Get(args[1], "32x32", false) == null ? "null" : "a bitmap"));
                     return 0;
             }
-            Console.WriteLine("usage: Example.exe document <in.xml> <out.xml> | bibliography <document.xml> <sources.xml> | resources <file> | rss | web | editor <document> | ftp <site> <host> | iis <server>");
+            Console.WriteLine("usage: Example.exe document <in.xml> <out.xml> | clipboard <text> <rtf-file> | bibliography <document.xml> <sources.xml> | resources <file> | rss | web | editor <document> | ftp <site> <host> | iis <server>");
             return 1;
         }
     }

@@ -388,9 +388,9 @@ namespace BribeRia
 		bool System.Windows.Forms.IDataObject.GetDataPresent(Type format)
 		{
 			// DataFormats.UnicodeText and DataFormats.Rtf are strings, so both Type checks compare
-			// against typeof(string), and text is tested first. The editor check uses Type.Name,
-			// while the string overloads compare the full name.
-			if(format.Name == "BribeRia.Editor.ClipboardObject.ClipboardEditorObject"
+			// against typeof(string), and text is tested first. The editor check compares the
+			// type's full name, as the string overloads do.
+			if(format.FullName == "BribeRia.Editor.ClipboardObject.ClipboardEditorObject"
 				&& m_clipboardEditorControl != null)
 				return true;
 			else if(format == DataFormats.UnicodeText.GetType()
@@ -470,7 +470,7 @@ namespace BribeRia
 		{
 			// A typeof(string) request returns the Unicode text, because the UnicodeText test
 			// comes first.
-			if(format.Name == "BribeRia.Editor.ClipboardObject.ClipboardEditorObject")
+			if(format.FullName == "BribeRia.Editor.ClipboardObject.ClipboardEditorObject")
 				return this.m_clipboardEditorControl;
 			else if(format == DataFormats.UnicodeText.GetType())
 				return this.m_textObject;
@@ -612,7 +612,7 @@ namespace BribeRia
 		//     The data to store.
 		void System.Windows.Forms.IDataObject.SetData(Type format, object data)
 		{
-			if(format.Name == "BribeRia.Editor.ClipboardObject.ClipboardEditorObject")
+			if(format.FullName == "BribeRia.Editor.ClipboardObject.ClipboardEditorObject")
 			{
 				if(data.GetType().FullName == "BribeRia.Editor.ClipboardObject.ClipboardEditorObject")
 					this.m_clipboardEditorControl = data;
