@@ -151,6 +151,37 @@ namespace BribeRia.Examples
                     FORMATETC notHeld = new FORMATETC { cfFormat = (short)DataFormats.GetFormat(DataFormats.Bitmap).Id, tymed = TYMED.TYMED_HGLOBAL };
                     Console.WriteLine("QueryGetData " + DataFormats.Bitmap + ": 0x" + com.QueryGetData(ref notHeld).ToString("X8"));
                     return 0;
+                case "noteability":
+                    BribeRia.Editor.ApplicationInterface.Noteability noteability = new BribeRia.Editor.ApplicationInterface.Noteability();
+                    System.Threading.ManualResetEvent opened = new System.Threading.ManualResetEvent(false);
+                    System.Threading.ManualResetEvent exiting = new System.Threading.ManualResetEvent(false);
+                    noteability.ApplicationOpened += permitted => { Console.WriteLine("event ApplicationOpened, automation permitted " + permitted); opened.Set(); };
+                    noteability.ApplicationClosing += () => { Console.WriteLine("event ApplicationClosing"); exiting.Set(); };
+                    noteability.DocumentOpened += () => Console.WriteLine("event DocumentOpened");
+                    noteability.DocumentChanged += () => Console.WriteLine("event DocumentChanged");
+                    noteability.DocumentSaved += () => Console.WriteLine("event DocumentSaved");
+                    noteability.DocumentClosed += () => Console.WriteLine("event DocumentClosed");
+                    Console.WriteLine("CreateEditorInstance: " + noteability.CreateEditorInstance());
+                    if (!opened.WaitOne(30000))
+                        return 2;
+                    string documentPath = Path.GetFullPath(args[1]);
+                    noteability.OpenDocument(documentPath, false);
+                    noteability.NewAnnotation("Check this", "note1", 12, 4);
+                    noteability.Navigate("note1");
+                    Console.WriteLine("CurrentLineNumber: " + noteability.CurrentLineNumber);
+                    noteability.CurrentSelection = Guid.NewGuid();
+                    Console.WriteLine("CurrentSelection: " + noteability.CurrentSelection);
+                    Console.WriteLine("Version: " + noteability.Version());
+                    noteability.SaveDocument();
+                    string exported = Path.Combine(Path.GetTempPath(), "exported-" + Path.GetFileName(documentPath));
+                    noteability.Export(documentPath, exported, true);
+                    Console.WriteLine("Export: " + exported + (File.Exists(exported) ? " written" : " missing"));
+                    Console.WriteLine("CloseDocument: " + noteability.CloseDocument());
+                    noteability.ExitApplication();
+                    exiting.WaitOne(10000);
+                    noteability.Close();
+                    Console.WriteLine("closed");
+                    return 0;
                 case "resources":
                     BribeRia.Resources.BitmapResourceRepository repository = new BribeRia.Resources.BitmapResourceRepository();
                     foreach (string size in new[] { repository.SIZE16x16, repository.SIZE48x16 })
@@ -163,7 +194,7 @@ namespace BribeRia.Examples
                     Console.WriteLine("Get of size 32x32: " + (repository.Get(args[1], "32x32", false) == null ? "null" : "a bitmap"));
                     return 0;
             }
-            Console.WriteLine("usage: Example.exe document <in.xml> <out.xml> | clipboard <text> <rtf-file> | bibliography <document.xml> <sources.xml> | resources <file> | rss | web | editor <document> | ftp <site> <host> | iis <server>");
+            Console.WriteLine("usage: Example.exe document <in.xml> <out.xml> | clipboard <text> <rtf-file> | bibliography <document.xml> <sources.xml> | noteability <document> | resources <file> | rss | web | editor <document> | ftp <site> <host> | iis <server>");
             return 1;
         }
     }
