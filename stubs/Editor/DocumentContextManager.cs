@@ -1,6 +1,7 @@
 // Stand-in for the product's editor module (BribeRia.Editor.dll), which is a whole program of the
 // product and is not rebuilt here. It keeps what the host gives it, tracks the open document by
-// name and raises the events that the host's calls imply; it shows and edits nothing.
+// name and raises the events that the host's calls imply (stubs/HostedModule.cs holds the host
+// menu handling); it shows and edits nothing.
 using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
@@ -9,7 +10,7 @@ using BribeRia.Editor.Settings;
 
 namespace BribeRia.Editor
 {
-    public class DocumentContextManager : IDocumentContextManager
+    public class DocumentContextManager : BribeRia.Stubs.HostedModule, IDocumentContextManager
     {
         public event DocumentChangedDelegate OnDocumentChanged;
         public event DocumentClosedDelegate OnDocumentClosed;
@@ -20,7 +21,6 @@ namespace BribeRia.Editor
         public event RefreshSecondaryControlsDelegate RefreshSecondaryControls;
         public event InitialisingStageDelegate InitialisingStage;
 
-        Form m_parent;
         UserSettings m_userSettings;
         string m_documentPath;
         ActiveWindow m_activeWindow = ActiveWindow.Primary;
@@ -38,7 +38,7 @@ namespace BribeRia.Editor
         /// </summary>
         public void Initialise(string[] args, Form parentControl, UserSettings userSettings)
         {
-            m_parent = parentControl;
+            m_application = parentControl;
             m_userSettings = userSettings;
             Command(args);
             if (InitialisingStage != null)
@@ -68,8 +68,9 @@ namespace BribeRia.Editor
                 ClearControls(DisplayWindow.Any);
         }
 
-        public void Shutdown()
+        public override void Shutdown()
         {
+            base.Shutdown();
             if (OnExit != null)
                 OnExit();
         }
@@ -94,12 +95,12 @@ namespace BribeRia.Editor
 
         public void AddMenu(ToolStripMenuItem menuItem)
         {
-            BribeRia.Stubs.ModuleMenu.Of(m_parent).Items.Add(menuItem);
+            HostMenu.Items.Add(menuItem);
         }
 
         public void RemoveMenu(ToolStripMenuItem menuItem)
         {
-            BribeRia.Stubs.ModuleMenu.Of(m_parent).Items.Remove(menuItem);
+            HostMenu.Items.Remove(menuItem);
         }
 
         public ToolStripItem[] GetToolBarMain(ImageList imageList)
