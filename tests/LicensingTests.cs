@@ -26,7 +26,8 @@ namespace Security.Tests
         {
             Assert.Equal("Invalid", Dialogs.Find<TextBox>(window, "tbLicenseType").Text);
             Assert.Equal(System.Drawing.Color.Black, Dialogs.Find<TextBox>(window, "tbExpiryDate").BackColor);
-            Assert.NotNull(((Form)window).Icon);
+            // The blank placeholder icon from the form's resources, not the default one.
+            Assert.Equal(System.Drawing.Color.White.ToArgb(), ((Form)window).Icon.ToBitmap().GetPixel(8, 8).ToArgb());
         }
 
         [Fact]
