@@ -54,7 +54,7 @@ namespace Security.Tests
             Assert.Equal(new byte[] { (byte)'H', 0, (byte)'i', 0, 0, 0 }, ComGetData(data, DataFormats.UnicodeText));
             Assert.Equal(new byte[] { (byte)'{', (byte)'\\', (byte)'r', (byte)'t', (byte)'f', (byte)'1', (byte)'}', 0 }, ComGetData(data, DataFormats.Rtf));
             Assert.Equal(0, QueryGetData(data, DataFormats.Rtf));
-            Assert.Equal(unchecked((int)0x80004012), QueryGetData(data, DataFormats.Bitmap));
+            Assert.Equal(unchecked((int)0x80040064), QueryGetData(data, DataFormats.Bitmap));
         }
 
         [Fact]
@@ -92,13 +92,26 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void EditorObjectComesOutOfItsHGlobalSerialized()
+        public void EditorObjectComesOutOfItsHGlobalAndItsStreamSerialized()
         {
             DataObject data = new DataObject();
             data.SetData(new BribeRia.Editor.ClipboardObject.ClipboardEditorObject { Content = "para" });
             Assert.Equal(0, QueryGetData(data, EditorFormat));
             var copy = (BribeRia.Editor.ClipboardObject.ClipboardEditorObject)new BinaryFormatter()
                 .Deserialize(new MemoryStream(ComGetData(data, EditorFormat)));
+            Assert.Equal("para", copy.Content);
+
+            FORMATETC formatEtc = new FORMATETC { cfFormat = (short)DataFormats.GetFormat(EditorFormat).Id, tymed = TYMED.TYMED_ISTREAM };
+            STGMEDIUM medium;
+            ((System.Runtime.InteropServices.ComTypes.IDataObject)data).GetData(ref formatEtc, out medium);
+            Assert.Equal(TYMED.TYMED_ISTREAM, medium.tymed);
+            IStream stream = (IStream)Marshal.GetObjectForIUnknown(medium.unionmember);
+            byte[] bytes = new byte[4096];
+            IntPtr read = Marshal.AllocHGlobal(4);
+            stream.Read(bytes, bytes.Length, read);
+            copy = (BribeRia.Editor.ClipboardObject.ClipboardEditorObject)new BinaryFormatter()
+                .Deserialize(new MemoryStream(bytes, 0, Marshal.ReadInt32(read)));
+            Marshal.FreeHGlobal(read);
             Assert.Equal("para", copy.Content);
         }
     }

@@ -19,9 +19,9 @@ namespace BribeRia
 	public class DataObject : System.Windows.Forms.IDataObject, System.Runtime.InteropServices.ComTypes.IDataObject
 	{
 		const int E_NOTIMPL = unchecked((int)0x80004001);
-		const int OLE_E_ADVISENOTSUPPORTED = unchecked((int)0x80004003);
+		const int OLE_E_ADVISENOTSUPPORTED = unchecked((int)0x80040003);
 		const int DATA_S_SAMEFORMATETC = unchecked((int)0x00040130);
-		const int DV_E_FORMATETC = unchecked((int)0x80004012);
+		const int DV_E_FORMATETC = unchecked((int)0x80040064);
 		const int S_OK = unchecked((int)0);
 		const int GMEM_FIXED = 0x0;
 		const int GMEM_MOVEABLE = 0x0002;
@@ -37,6 +37,9 @@ namespace BribeRia
 
 		[DllImport("BribeRia.Clipboard.dll", SetLastError=true)]
 		static extern void AllocStgMedium(out STGMEDIUM stgmedium);
+
+		[DllImport("ole32.dll")]
+		static extern int CreateStreamOnHGlobal(IntPtr hGlobal, bool fDeleteOnRelease, out System.Runtime.InteropServices.ComTypes.IStream ppstm);
 		
 		// native memory imports (Kernel32)
 		[DllImport("kernel32.dll", CharSet=CharSet.Auto)]
@@ -107,7 +110,8 @@ namespace BribeRia
 						MessageBoxButtons.OK, MessageBoxIcon.Stop);
 				}
 			}
-			m_dataObject.Initialize();
+			if(m_dataObject != null)
+				m_dataObject.Initialize();
 			return m_dataObject;
 		}
 
@@ -189,18 +193,18 @@ namespace BribeRia
 				case "Rich Text Format":
 					// Text is offered only in an HGLOBAL. Any other tymed leaves the zeroed
 					// medium, which is TYMED_NULL.
-					if(formatetc.tymed == TYMED.TYMED_HGLOBAL)
+					// Encoding.GetBytes throws on a null string, so an empty slot leaves the
+					// empty medium, as a format that is not held does.
+					if(formatetc.tymed == TYMED.TYMED_HGLOBAL && m_rtfObject != null)
 					{
 						stgmedium.tymed = TYMED.TYMED_HGLOBAL;
-						// Encoding.GetBytes throws on a null string, so this path needs
-						// m_rtfObject to be set. GetFormats lists RTF only when it is set.
 						stgmedium.unionmember = this.SetAsciiStringData(m_rtfObject);
 						// With no pUnkForRelease, the receiver owns the HGLOBAL and frees it.
 						stgmedium.pUnkForRelease = null;
 					}
 					break;
 				case "UnicodeText":
-					if(formatetc.tymed == TYMED.TYMED_HGLOBAL)
+					if(formatetc.tymed == TYMED.TYMED_HGLOBAL && m_textObject != null)
 					{
 						stgmedium.tymed = TYMED.TYMED_HGLOBAL;
 						stgmedium.unionmember = this.SetUnicodeStringData(m_textObject);
@@ -208,7 +212,7 @@ namespace BribeRia
 					}
 					break;
 				case "BribeRia.Editor.ClipboardObject.ClipboardEditorObject":
-					if(formatetc.tymed == TYMED.TYMED_HGLOBAL)
+					if(formatetc.tymed == TYMED.TYMED_HGLOBAL && m_clipboardEditorControl != null)
 					{
 						stgmedium.tymed = TYMED.TYMED_HGLOBAL;
 						stgmedium.unionmember = this.SetStreamData(m_clipboardEditorControl);
@@ -227,8 +231,12 @@ namespace BribeRia
 								// and throws otherwise.
 								formatter.Serialize(stream, this.m_clipboardEditorControl);
 
-								System.Runtime.InteropServices.ComTypes.IStream storageStream =
-									stream as System.Runtime.InteropServices.ComTypes.IStream;
+								// A MemoryStream is no COM stream: the bytes go into a stream on an HGLOBAL,
+								// rewound for the reader.
+								System.Runtime.InteropServices.ComTypes.IStream storageStream;
+								CreateStreamOnHGlobal(IntPtr.Zero, true, out storageStream);
+								storageStream.Write(stream.ToArray(), (int)stream.Length, IntPtr.Zero);
+								storageStream.Seek(0, (int)System.Runtime.InteropServices.ComTypes.STREAM_SEEK.STREAM_SEEK_SET, IntPtr.Zero);
 
 								// commit the memory stream
 								storageStream.Commit(STGC_OVERWRITE);
@@ -246,9 +254,9 @@ namespace BribeRia
 							}
 							catch(Exception ex)
 							{
-								// Any failure during serialization lands here and leaves the
-								// medium as created, that is, TYMED_NULL.
+								// A failure during serialization reaches the caller as an error.
 								string s = ex.Message;
+								throw;
 							}
 						}
 						else
@@ -313,6 +321,7 @@ namespace BribeRia
 								Marshal.WriteInt64(buff, lpos);
 								storageStream.Seek(0, (int)System.Runtime.InteropServices.ComTypes.STREAM_SEEK.STREAM_SEEK_SET, buff);
 								lpos = Marshal.ReadInt64(buff);
+								Marshal.FreeHGlobal(buff);
 
 								// Copy out to provided stream
 								System.Runtime.InteropServices.ComTypes.STATSTG statstg =
@@ -341,6 +350,7 @@ namespace BribeRia
 							catch(Exception ex)
 							{
 								string s = ex.Message;
+								throw;
 							}
 						}
 					}
@@ -361,7 +371,8 @@ namespace BribeRia
 			for(int i = 0; i < ids.Length; i++)
 			{
 				// S_OK only for a format currently held; everything else gets DV_E_FORMATETC.
-				if(ids[i] == formatetc.cfFormat)
+				// cfFormat is signed: registered formats (0xC000 and up) read as negative.
+				if(ids[i] == (ushort)formatetc.cfFormat)
 					return S_OK;
 			}
 			return DV_E_FORMATETC;
