@@ -63,6 +63,7 @@ namespace BribeRia.Editor.ApplicationInterface
 #if (DEBUG)
 				System.Diagnostics.Debug.WriteLine("Exception = " + e.Message);
 #endif
+				throw;
 			}
 		}
 

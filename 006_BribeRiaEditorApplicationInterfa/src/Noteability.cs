@@ -95,6 +95,7 @@ namespace BribeRia.Editor.ApplicationInterface
 				if (key != null)
 				{
 					string path = (string) key.GetValue("");
+					key.Close();
 
 					Process p = new Process();
 
@@ -102,6 +103,7 @@ namespace BribeRia.Editor.ApplicationInterface
 					p.StartInfo.Arguments = "/u " + uri;
 					p.StartInfo.WindowStyle = windowStyle;
 					p.Start();
+					p.Dispose();
 						
 					return uri;
 				}
