@@ -9,13 +9,14 @@ using Xunit;
 namespace Security.Tests
 {
     /// <summary>
-    /// The interface assemblies load their modules (here the stand-ins) from the working folder.
+    /// The interface assemblies load their modules (here the stand-ins) from their own folder,
+    /// whatever the working folder.
     /// </summary>
     public class InterfaceTests
     {
         public InterfaceTests()
         {
-            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Environment.CurrentDirectory = Path.GetTempPath();
         }
 
         static Form HostForm()

@@ -9,9 +9,9 @@ namespace BribeRia.SenseRss.Interface
 
         public BribeRia.SenseRss.Interface.ISenseRss GetInterface()
         {
-            // Loads the add-in library by relative path, so the host's working directory or
-            // probing rules decide which file is found; a missing file throws.
-            System.Reflection.Assembly assembly = System.Reflection.Assembly.LoadFrom("BribeRia.SenseRss.dll");
+            // Loads the add-in library from beside this assembly; a missing file throws.
+            System.Reflection.Assembly assembly = System.Reflection.Assembly.LoadFrom(System.IO.Path.Combine(
+                System.IO.Path.GetDirectoryName(typeof(QueryInterface).Assembly.Location), "BribeRia.SenseRss.dll"));
             Type type = assembly.GetType("BribeRia.SenseRss.RssManager");
             // The cast yields null if the type lacks this interface.
             m_ISenseRss = Activator.CreateInstance(type) as ISenseRss;

@@ -9,9 +9,10 @@ namespace BribeRia.SenseWeb.Interface
 
         public ISenseWeb GetInterface()
         {
-            // Relative path resolves against the working directory. If the type is missing or not
+            // The library is loaded from beside this assembly. If the type is missing or not
             // an ISenseWeb, the result is null.
-            Assembly lib = Assembly.LoadFrom("BribeRia.SenseWeb.dll");
+            Assembly lib = Assembly.LoadFrom(System.IO.Path.Combine(
+                System.IO.Path.GetDirectoryName(typeof(QueryInterface).Assembly.Location), "BribeRia.SenseWeb.dll"));
             Type type = lib.GetType("BribeRia.SenseWeb.WebpageManager");
             m_ISenseWeb = Activator.CreateInstance(type) as ISenseWeb;
             return m_ISenseWeb;

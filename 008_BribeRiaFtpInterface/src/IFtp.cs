@@ -12,9 +12,9 @@ namespace BribeRia.Ftp.Interface
         private IFtp m_IFtp = null;
         public IFtp GetInterface()
         {
-            // LoadFrom resolves a relative name against the current directory, so the
-            // implementation assembly must be found there.
-            System.Reflection.Assembly asm = System.Reflection.Assembly.LoadFrom("BribeRia.Ftp.dll");
+            // The implementation assembly is found beside this one, whatever the current directory.
+            System.Reflection.Assembly asm = System.Reflection.Assembly.LoadFrom(System.IO.Path.Combine(
+                System.IO.Path.GetDirectoryName(typeof(QueryInterface).Assembly.Location), "BribeRia.Ftp.dll"));
             // GetType returns null if the type name does not match exactly, and CreateInstance
             // then throws ArgumentNullException.
             Type t = asm.GetType("BribeRia.Ftp.FtpManager");

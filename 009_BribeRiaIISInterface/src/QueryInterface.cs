@@ -11,7 +11,7 @@ namespace BribeRia.IIS.Interface
 
         public IIIS7 GetInterface()
         {
-            Assembly asm = Assembly.LoadFrom("BribeRia.IIS.dll");
+            Assembly asm = Assembly.LoadFrom(Path.Combine(Path.GetDirectoryName(typeof(QueryInterface).Assembly.Location), "BribeRia.IIS.dll"));
             Type type = asm.GetType("BribeRia.IIS.Manager");
             // The "as" cast yields null when the loaded type does not implement IIIS7, so callers
             // must check for null; a missing assembly or type throws instead.
