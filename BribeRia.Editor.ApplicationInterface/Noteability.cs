@@ -85,9 +85,7 @@ namespace BribeRia.Editor.ApplicationInterface
 					"BribeRia.Editor.ApplicationInterface.InterfaceServer",    
 					WellKnownObjectMode.Singleton);
 
-				Microsoft.Win32.RegistryKey InstalledVersions = Microsoft.Win32.Registry.LocalMachine;
-
-				RegistryKey key = InstalledVersions.OpenSubKey(
+				RegistryKey key = Registry.LocalMachine.OpenSubKey(
 					"SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\App Paths\\" +
 					"BribeRia.Sense.exe\\" +
 					Application.ProductVersion);

@@ -20,16 +20,16 @@ namespace BribeRia.Editor.Interfaces {
 		public IDocumentContextManager GetInterface() {
 			// The editor library is expected in the same folder as this assembly, so the folder is
 			// cut from this assembly's own path.
-			string m_Path = Assembly.GetExecutingAssembly().Location;
-			m_Path = m_Path.Substring(0, m_Path.LastIndexOf(Path.DirectorySeparatorChar));
-			m_Path = Path.Combine(m_Path, "BribeRia.Editor.dll");
+			string path = Assembly.GetExecutingAssembly().Location;
+			path = path.Substring(0, path.LastIndexOf(Path.DirectorySeparatorChar));
+			path = Path.Combine(path, "BribeRia.Editor.dll");
 			// LoadFrom throws if the library is missing; a null type name below makes
 			// CreateInstance throw instead.
-			Assembly a = Assembly.LoadFrom(m_Path);
-			Type ICM_Type = a.GetType("BribeRia.Editor.DocumentContextManager");
+			Assembly a = Assembly.LoadFrom(path);
+			Type type = a.GetType("BribeRia.Editor.DocumentContextManager");
 			// The "as" cast yields null rather than throwing when the loaded type does not
 			// implement IDocumentContextManager, so callers must check the result.
-			m_IDocumentContextManager = Activator.CreateInstance(ICM_Type) as IDocumentContextManager;
+			m_IDocumentContextManager = Activator.CreateInstance(type) as IDocumentContextManager;
 			return m_IDocumentContextManager;
 
 		}

@@ -29,8 +29,7 @@ namespace BribeRia.OpenXml
 
         public void Create(string pathName, CitationSource[] citationSources)
         {
-            XmlDeclaration xmldecl;
-            xmldecl = xmlDoc.CreateXmlDeclaration("1.0", "", null);
+            XmlDeclaration xmldecl = xmlDoc.CreateXmlDeclaration("1.0", "", null);
             xmlDoc.AppendChild(xmldecl);
             XmlElement root = xmlDoc.CreateElement("b:Sources", nameSpaceUri);
             xmlDoc.AppendChild(root);
@@ -88,9 +87,10 @@ namespace BribeRia.OpenXml
             // The prefixed elements make the serializer declare xmlns:b on the root. Every such
             // declaration is changed to the default namespace form.
             output = output.Replace("xmlns:b=\"" + nameSpaceUri, "xmlns=\"" + nameSpaceUri);
-            // Line 72 also rewrote the xmlns:b that line 71 had just exposed after SelectedStyle.
-            // This puts it back, so the root ends up declaring the bibliography namespace both as
-            // default and as prefix "b". Lines 71 to 73 must stay in this order.
+            // The replacement above also rewrote the xmlns:b that the &quot; one had just exposed
+            // after SelectedStyle. This puts it back, so the root ends up declaring the bibliography
+            // namespace both as default and as prefix "b". The three replacements must stay in this
+            // order.
             output = output.Replace("SelectedStyle=\"\" xmlns=", "SelectedStyle=\"\" xmlns:b=");
 
             File.WriteAllText(pathName, output);
@@ -104,7 +104,7 @@ namespace BribeRia.OpenXml
                 XmlElement personAuthorsList = null;
                 foreach (string author in authors)
                 {
-                    string typeAndName = author;
+                    string name = author;
                     string type = "Person";
                     // An entry is "Type:Name", and the type is matched case-sensitively. With no
                     // colon the entry counts as a Person. Only the first colon splits, so
@@ -113,7 +113,7 @@ namespace BribeRia.OpenXml
                     if (ix != -1)
                     {
                         type = author.Substring(0, ix);
-                        typeAndName = author.Remove(0, ix + 1);
+                        name = author.Remove(0, ix + 1);
                     }
                     if (type.Equals("Person"))
                     {
@@ -123,7 +123,7 @@ namespace BribeRia.OpenXml
                             // no persons gets none.
                             personAuthorsList = AppendElement("b:NameList", parent);
                         }
-                        AddPersonAuthor(typeAndName, personAuthorsList);
+                        AddPersonAuthor(name, personAuthorsList);
                     }
                 }
             }
@@ -148,7 +148,7 @@ namespace BribeRia.OpenXml
             {
                 foreach (string author in authors)
                 {
-                    string typeAndName = author;
+                    string name = author;
                     string type = "Person";
                     // An entry without a colon defaults to Person, so it is never treated as
                     // corporate.
@@ -156,11 +156,11 @@ namespace BribeRia.OpenXml
                     if (ix != -1)
                     {
                         type = author.Substring(0, ix);
-                        typeAndName = author.Remove(0, ix + 1);
+                        name = author.Remove(0, ix + 1);
                     }
                     if (type.Equals("Organisation"))
                     {
-                        AddCorporateAuthor(typeAndName, parent);
+                        AddCorporateAuthor(name, parent);
                     }
                 }
             }
@@ -178,14 +178,14 @@ namespace BribeRia.OpenXml
                 XmlElement editorsList = null;
                 foreach (string editor in editors)
                 {
-                    string typeAndName = editor;
+                    string name = editor;
                     // An untyped entry is kept as an editor. Entries typed otherwise are skipped.
                     string type = "Editor";
                     int ix = editor.IndexOf(':');
                     if (ix != -1)
                     {
                         type = editor.Substring(0, ix);
-                        typeAndName = editor.Remove(0, ix + 1);
+                        name = editor.Remove(0, ix + 1);
                     }
                     if (type.Equals("Editor"))
                     {
@@ -193,7 +193,7 @@ namespace BribeRia.OpenXml
                         {
                             editorsList = AppendElement("b:NameList", parent);
                         }
-                        AddPersonAuthor(typeAndName, editorsList);
+                        AddPersonAuthor(name, editorsList);
                     }
                 }
             }
@@ -206,14 +206,14 @@ namespace BribeRia.OpenXml
                 XmlElement translatorsList = null;
                 foreach (string translator in translators)
                 {
-                    string typeAndName = translator;
+                    string name = translator;
                     // An untyped entry is kept as a translator.
                     string type = "Translator";
                     int ix = translator.IndexOf(':');
                     if (ix != -1)
                     {
                         type = translator.Substring(0, ix);
-                        typeAndName = translator.Remove(0, ix + 1);
+                        name = translator.Remove(0, ix + 1);
                     }
                     if (type.Equals("Translator"))
                     {
@@ -221,7 +221,7 @@ namespace BribeRia.OpenXml
                         {
                             translatorsList = AppendElement("b:NameList", parent);
                         }
-                        AddPersonAuthor(typeAndName, translatorsList);
+                        AddPersonAuthor(name, translatorsList);
                     }
                 }
             }

@@ -85,8 +85,7 @@ namespace BribeRia.Resources
 		public Cursor GetCursor( string fileName )
 		{
 			string path = Namespace + "Cursors." + fileName;
-			Cursor cursor = new Cursor( this.GetType().Assembly.GetManifestResourceStream( path ) );
-			return cursor;
+			return new Cursor( this.GetType().Assembly.GetManifestResourceStream( path ) );
 		}
 
 		public Color TransparentColor

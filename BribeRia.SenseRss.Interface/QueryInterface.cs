@@ -7,7 +7,7 @@ namespace BribeRia.SenseRss.Interface
     {
         private ISenseRss m_ISenseRss;
 
-        public BribeRia.SenseRss.Interface.ISenseRss GetInterface()
+        public ISenseRss GetInterface()
         {
             // Loads the add-in library from beside this assembly; a missing file throws.
             System.Reflection.Assembly assembly = System.Reflection.Assembly.LoadFrom(System.IO.Path.Combine(

@@ -20,9 +20,9 @@ namespace BribeRia
 	{
 		const int E_NOTIMPL = unchecked((int)0x80004001);
 		const int OLE_E_ADVISENOTSUPPORTED = unchecked((int)0x80040003);
-		const int DATA_S_SAMEFORMATETC = unchecked((int)0x00040130);
+		const int DATA_S_SAMEFORMATETC = 0x00040130;
 		const int DV_E_FORMATETC = unchecked((int)0x80040064);
-		const int S_OK = unchecked((int)0);
+		const int S_OK = 0;
 		const int GMEM_FIXED = 0x0;
 		const int GMEM_MOVEABLE = 0x0002;
 		const int STGC_DEFAULT = 0;
@@ -43,7 +43,7 @@ namespace BribeRia
 		
 		// native memory imports (Kernel32)
 		[DllImport("kernel32.dll", CharSet=CharSet.Auto)]
-		static extern IntPtr GlobalAlloc(int uflags, int dwButes);
+		static extern IntPtr GlobalAlloc(int uflags, int dwBytes);
 
 		[DllImport("kernel32.dll", CharSet=CharSet.Auto)]
 		static extern IntPtr GlobalLock(HandleRef handle);
@@ -163,11 +163,7 @@ namespace BribeRia
 			}
       
 			// Create and return an enumerator
-			IEnumFORMATETC newEnum = CreateEnumFormatEtc(formats.Length, formatIds);
-			if (newEnum != null)
-				return newEnum;
-			else
-				return null;
+			return CreateEnumFormatEtc(formats.Length, formatIds);
 		}
 
 		[SecurityCritical()]
@@ -186,7 +182,7 @@ namespace BribeRia
 			stgmedium = new STGMEDIUM();
 			// The numeric format is mapped back to its registered name, so the case labels below
 			// must match the names passed to RegisterClipboardFormat exactly.
-			DataFormats.Format format = DataFormats.GetFormat((int)formatetc.cfFormat);
+			DataFormats.Format format = DataFormats.GetFormat(formatetc.cfFormat);
 			string formatName = format.Name;
 			switch(formatName)
 			{
@@ -252,10 +248,9 @@ namespace BribeRia
 									storageStream);
 								stgmedium.pUnkForRelease = null;
 							}
-							catch(Exception ex)
+							catch(Exception)
 							{
 								// A failure during serialization reaches the caller as an error.
-								string s = ex.Message;
 								throw;
 							}
 						}
@@ -280,7 +275,7 @@ namespace BribeRia
 		[SecurityCritical()]
 		void System.Runtime.InteropServices.ComTypes.IDataObject.GetDataHere(ref FORMATETC formatetc, ref STGMEDIUM stgmedium)
 		{
-			DataFormats.Format format = DataFormats.GetFormat((int)formatetc.cfFormat);
+			DataFormats.Format format = DataFormats.GetFormat(formatetc.cfFormat);
 			string formatName = format.Name;
 			switch(formatName)
 			{
@@ -347,9 +342,8 @@ namespace BribeRia
 								lNewPos = Marshal.ReadInt64(plibNewPos);
 								Marshal.FreeHGlobal(plibNewPos);
 							}
-							catch(Exception ex)
+							catch(Exception)
 							{
-								string s = ex.Message;
 								throw;
 							}
 						}
@@ -381,7 +375,7 @@ namespace BribeRia
 		[SecurityCritical()]
 		void System.Runtime.InteropServices.ComTypes.IDataObject.SetData(ref FORMATETC pFormatetcIn, ref STGMEDIUM pstgmedium, bool fRelease)
 		{
-			DataFormats.Format format = DataFormats.GetFormat((int)pFormatetcIn.cfFormat);
+			DataFormats.Format format = DataFormats.GetFormat(pFormatetcIn.cfFormat);
 		}
 		
 		#endregion
@@ -606,9 +600,9 @@ namespace BribeRia
 			{
 				string s = data as string;
 				if(s.IndexOf("rtf") != -1)
-					this.m_rtfObject = data as string;
+					this.m_rtfObject = s;
 				else
-					this.m_textObject = data as string;
+					this.m_textObject = s;
 			}
 		}
 		//
@@ -634,9 +628,9 @@ namespace BribeRia
 				{
 					string s = data as string;
 					if(s.IndexOf("rtf") != -1)
-						this.m_rtfObject = data as string;
+						this.m_rtfObject = s;
 					else
-						this.m_textObject = data as string;
+						this.m_textObject = s;
 				}
 			}
 		}
@@ -706,7 +700,7 @@ namespace BribeRia
 			byte[] unicodeBytes = Encoding.Unicode.GetBytes(sData);
 			// The block is two bytes longer than the UTF-16 text so that the last two bytes form
 			// the wide null terminator. For "Hi" that is 4 text bytes and a 6-byte block.
-			IntPtr hGlob = GlobalAlloc( (int)GMEM_MOVEABLE, (int)unicodeBytes.Length + 2 );
+			IntPtr hGlob = GlobalAlloc( GMEM_MOVEABLE, unicodeBytes.Length + 2 );
 			IntPtr pMem = GlobalLock(new HandleRef(null, hGlob));
 			System.Runtime.InteropServices.Marshal.Copy(unicodeBytes, 0, pMem, unicodeBytes.Length);
 			System.Runtime.InteropServices.Marshal.WriteByte(pMem, unicodeBytes.Length, (byte)'\0');
@@ -718,13 +712,13 @@ namespace BribeRia
 		private IntPtr SetAsciiStringData(string sData)
 		{
 			// get the bytes for the ascii text string, followed by one null byte
-			byte[] unicodeBytes = Encoding.ASCII.GetBytes(sData);
+			byte[] asciiBytes = Encoding.ASCII.GetBytes(sData);
 			// RTF is sent as single-byte text with one null byte after it. For "{\rtf1}" that is 7
 			// bytes and an 8-byte block. Encoding.ASCII turns any character above 0x7F into '?'.
-			IntPtr hGlob = GlobalAlloc( GMEM_MOVEABLE, unicodeBytes.Length + 1 );
+			IntPtr hGlob = GlobalAlloc( GMEM_MOVEABLE, asciiBytes.Length + 1 );
 			IntPtr pMem = GlobalLock(new HandleRef(null, hGlob));
-			System.Runtime.InteropServices.Marshal.Copy(unicodeBytes, 0, pMem, unicodeBytes.Length);
-			System.Runtime.InteropServices.Marshal.WriteByte(pMem, unicodeBytes.Length, (byte)0);
+			System.Runtime.InteropServices.Marshal.Copy(asciiBytes, 0, pMem, asciiBytes.Length);
+			System.Runtime.InteropServices.Marshal.WriteByte(pMem, asciiBytes.Length, (byte)0);
 			GlobalUnlock(new HandleRef(null, hGlob));
 			return hGlob;
 		}
@@ -737,9 +731,7 @@ namespace BribeRia
 			uint clipSize = GlobalSize(hGlobal);
 			byte[] myBytes = new byte[clipSize];
 			System.Runtime.InteropServices.Marshal.Copy(hGlobal, myBytes, 0, (int)clipSize);
-			string returnString;
-			returnString = Encoding.Unicode.GetString(myBytes, 0, (int)clipSize);
-			return returnString;
+			return Encoding.Unicode.GetString(myBytes, 0, (int)clipSize);
 		}
 
 		private string GetAsciiStringData(IntPtr hGlobal)
@@ -747,9 +739,7 @@ namespace BribeRia
 			uint clipSize = GlobalSize(hGlobal);
 			byte[] myBytes = new byte[clipSize];
 			System.Runtime.InteropServices.Marshal.Copy(hGlobal, myBytes, 0, (int)clipSize);
-			string returnString;
-			returnString = Encoding.ASCII.GetString(myBytes, 0, (int)clipSize);
-			return returnString;
+			return Encoding.ASCII.GetString(myBytes, 0, (int)clipSize);
 		}
 
 		private IntPtr SetStreamData(object obj)
