@@ -8,7 +8,7 @@ namespace BribeRia.Ftp.Interface
     public class FtpException : Exception
     {
         /// <summary>
-        /// The file that was being transfered when the aboart occured.
+        /// The file that was being transferred when the abort occurred.
         /// </summary>
         private string m_fileName = string.Empty;
 

@@ -8,7 +8,7 @@ namespace BribeRia.Ftp.Interface
     public class FtpUserAbortException : Exception
     {
         /// <summary>
-        /// The file that was being transfered when the abort occured.
+        /// The file that was being transferred when the abort occurred.
         /// </summary>
         private string m_fileName = string.Empty;
 

@@ -28,7 +28,7 @@ namespace BribeRia.Licensing
 		private System.ComponentModel.Container components = null;
 		#endregion
 
-		#region Constuct / Destruct
+		#region Construct / Destruct
 		/// <summary>
 		/// Construct an instance of this form
 		/// </summary>
