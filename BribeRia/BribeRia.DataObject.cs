@@ -218,41 +218,33 @@ namespace BribeRia
 					{
 						if(this.m_clipboardEditorControl != null)
 						{
-							try
-							{
-								// Serialize the current control to a stream and add to the holder
-								BinaryFormatter formatter = new BinaryFormatter();
-								MemoryStream stream = new MemoryStream();
-								// BinaryFormatter requires the editor object to be serializable
-								// and throws otherwise.
-								formatter.Serialize(stream, this.m_clipboardEditorControl);
+							// Serialize the current control to a stream and add to the holder
+							BinaryFormatter formatter = new BinaryFormatter();
+							MemoryStream stream = new MemoryStream();
+							// BinaryFormatter requires the editor object to be serializable
+							// and throws otherwise.
+							formatter.Serialize(stream, this.m_clipboardEditorControl);
 
-								// A MemoryStream is no COM stream: the bytes go into a stream on an HGLOBAL,
-								// rewound for the reader.
-								System.Runtime.InteropServices.ComTypes.IStream storageStream;
-								CreateStreamOnHGlobal(IntPtr.Zero, true, out storageStream);
-								storageStream.Write(stream.ToArray(), (int)stream.Length, IntPtr.Zero);
-								storageStream.Seek(0, (int)System.Runtime.InteropServices.ComTypes.STREAM_SEEK.STREAM_SEEK_SET, IntPtr.Zero);
+							// A MemoryStream is no COM stream: the bytes go into a stream on an HGLOBAL,
+							// rewound for the reader.
+							System.Runtime.InteropServices.ComTypes.IStream storageStream;
+							CreateStreamOnHGlobal(IntPtr.Zero, true, out storageStream);
+							storageStream.Write(stream.ToArray(), (int)stream.Length, IntPtr.Zero);
+							storageStream.Seek(0, (int)System.Runtime.InteropServices.ComTypes.STREAM_SEEK.STREAM_SEEK_SET, IntPtr.Zero);
 
-								// commit the memory stream
-								storageStream.Commit(STGC_OVERWRITE);
+							// commit the memory stream
+							storageStream.Commit(STGC_OVERWRITE);
 
-								// Clone the stream so that it'll be still valid after GC	
-								storageStream.Clone(out storageStream);
+							// Clone the stream so that it'll be still valid after GC	
+							storageStream.Clone(out storageStream);
 
-								stream.Close();
+							stream.Close();
 
-								// set the parameters for the StgMedium structure and return it to the caller
-								stgmedium.tymed = TYMED.TYMED_ISTREAM;
-								stgmedium.unionmember = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(
-									storageStream);
-								stgmedium.pUnkForRelease = null;
-							}
-							catch(Exception)
-							{
-								// A failure during serialization reaches the caller as an error.
-								throw;
-							}
+							// set the parameters for the StgMedium structure and return it to the caller
+							stgmedium.tymed = TYMED.TYMED_ISTREAM;
+							stgmedium.unionmember = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(
+								storageStream);
+							stgmedium.pUnkForRelease = null;
 						}
 						else
 						{
@@ -291,61 +283,54 @@ namespace BribeRia
 					{
 						if(m_clipboardEditorControl != null)
 						{
-							try
-							{
-								// Serialize the current control to a stream and add to the holder
-								BinaryFormatter formatter = new BinaryFormatter();
-								MemoryStream stream = new MemoryStream();
-								formatter.Serialize(stream, this.m_clipboardEditorControl);
-								byte[] data = stream.ToArray();
-								int size = data.Length;
-								stream.Close();
+							// Serialize the current control to a stream and add to the holder
+							BinaryFormatter formatter = new BinaryFormatter();
+							MemoryStream stream = new MemoryStream();
+							formatter.Serialize(stream, this.m_clipboardEditorControl);
+							byte[] data = stream.ToArray();
+							int size = data.Length;
+							stream.Close();
 
-								// transfer the underlying outstream to the callers IStream object...
-								System.Runtime.InteropServices.ComTypes.IStream storageStream =
-									(System.Runtime.InteropServices.ComTypes.IStream)Marshal.GetObjectForIUnknown(stgmedium.unionmember);
-								// Allocate enough space for the outstream
-								storageStream.SetSize(size);
+							// transfer the underlying outstream to the callers IStream object...
+							System.Runtime.InteropServices.ComTypes.IStream storageStream =
+								(System.Runtime.InteropServices.ComTypes.IStream)Marshal.GetObjectForIUnknown(stgmedium.unionmember);
+							// Allocate enough space for the outstream
+							storageStream.SetSize(size);
 
-								System.IntPtr buff;
-								// Position the outstream to the beginning
-								long lpos = 0;
-								// IStream.Seek writes the new 64-bit position through this
-								// pointer, so it needs 8 bytes.
-								buff = Marshal.AllocHGlobal(8);
-								Marshal.WriteInt64(buff, lpos);
-								storageStream.Seek(0, (int)System.Runtime.InteropServices.ComTypes.STREAM_SEEK.STREAM_SEEK_SET, buff);
-								lpos = Marshal.ReadInt64(buff);
-								Marshal.FreeHGlobal(buff);
+							System.IntPtr buff;
+							// Position the outstream to the beginning
+							long lpos = 0;
+							// IStream.Seek writes the new 64-bit position through this
+							// pointer, so it needs 8 bytes.
+							buff = Marshal.AllocHGlobal(8);
+							Marshal.WriteInt64(buff, lpos);
+							storageStream.Seek(0, (int)System.Runtime.InteropServices.ComTypes.STREAM_SEEK.STREAM_SEEK_SET, buff);
+							lpos = Marshal.ReadInt64(buff);
+							Marshal.FreeHGlobal(buff);
 
-								// Copy out to provided stream
-								System.Runtime.InteropServices.ComTypes.STATSTG statstg =
-									new System.Runtime.InteropServices.ComTypes.STATSTG();
-								storageStream.Stat(out statstg, (int)System.Runtime.InteropServices.ComTypes.STATFLAG.STATFLAG_DEFAULT);
-								int cbSize = (int)statstg.cbSize;
-								IntPtr pcbResult = Marshal.AllocHGlobal(8);
-								long written = 0;
-								Marshal.WriteInt64(pcbResult, written);
-								storageStream.Write(data, cbSize, pcbResult);
-								written = Marshal.ReadInt64(pcbResult);
-								Marshal.FreeHGlobal(pcbResult);
-								
-								// commit the changes
-								storageStream.Commit(STGC_OVERWRITE);
+							// Copy out to provided stream
+							System.Runtime.InteropServices.ComTypes.STATSTG statstg =
+								new System.Runtime.InteropServices.ComTypes.STATSTG();
+							storageStream.Stat(out statstg, (int)System.Runtime.InteropServices.ComTypes.STATFLAG.STATFLAG_DEFAULT);
+							int cbSize = (int)statstg.cbSize;
+							IntPtr pcbResult = Marshal.AllocHGlobal(8);
+							long written = 0;
+							Marshal.WriteInt64(pcbResult, written);
+							storageStream.Write(data, cbSize, pcbResult);
+							written = Marshal.ReadInt64(pcbResult);
+							Marshal.FreeHGlobal(pcbResult);
+							
+							// commit the changes
+							storageStream.Commit(STGC_OVERWRITE);
 
-								// Move the outstream position to the beginning for the next transaction
-								IntPtr plibNewPos = Marshal.AllocHGlobal(8);
-								// The stream is rewound so that the reader starts at offset 0.
-								long lNewPos = 0;
-								Marshal.WriteInt64(plibNewPos, lNewPos);
-								storageStream.Seek(0, (int)System.Runtime.InteropServices.ComTypes.STREAM_SEEK.STREAM_SEEK_SET, plibNewPos);
-								lNewPos = Marshal.ReadInt64(plibNewPos);
-								Marshal.FreeHGlobal(plibNewPos);
-							}
-							catch(Exception)
-							{
-								throw;
-							}
+							// Move the outstream position to the beginning for the next transaction
+							IntPtr plibNewPos = Marshal.AllocHGlobal(8);
+							// The stream is rewound so that the reader starts at offset 0.
+							long lNewPos = 0;
+							Marshal.WriteInt64(plibNewPos, lNewPos);
+							storageStream.Seek(0, (int)System.Runtime.InteropServices.ComTypes.STREAM_SEEK.STREAM_SEEK_SET, plibNewPos);
+							lNewPos = Marshal.ReadInt64(plibNewPos);
+							Marshal.FreeHGlobal(plibNewPos);
 						}
 					}
 					break;
